@@ -1,0 +1,166 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Valtavia
+{
+    public partial class Main : Form
+    {
+        /// <summary>
+        /// Returns the directory info for a folder that already exists, so the base folder can be
+        /// enumerated afterwards.
+        /// </summary>
+        public static DirectoryInfo CreateDirectory(string filePath)
+        {
+            try
+            {
+                return Directory.CreateDirectory(filePath);
+            }
+            catch(Exception e)
+            {
+                Console.WriteLine("Failed to create main directory\n" + e.Message);
+                return new DirectoryInfo("");
+            }
+        }
+        /// <summary>
+        /// Returns the text between the last backslash and the last dot. For example,
+        /// "...\Movies\Heat.mkv" gives "Heat".
+        /// </summary>
+        public string substringFileName(string file)
+        {
+            int index = file.LastIndexOf("\\") + 1;
+            int length = file.LastIndexOf(".") - index;
+            return file.Substring(index, length);
+        }
+        public string substringFolderName(string folder)
+        {
+            int index = folder.LastIndexOf("\\") + 1;
+            return folder.Substring(index);
+        }
+        /// <summary>
+        /// Runs on ResizeEnd. The header is the first control added, so it is Controls[0]. The
+        /// current sort is reapplied after the header's relayout.
+        /// </summary>
+        public void resize(object sender, EventArgs e)
+        {
+            if(this.Controls.Count == 0)
+            {
+                return;
+            }
+            Header header = (Header)this.Controls[0];
+            header.resize();
+            DeckSortFilter filterSort = (DeckSortFilter)header.Controls[0];
+            filterSort.sortChange(sender, e);
+        }
+        private void setup()
+        {
+            // Exit ends the process here, before init.txt is read or any folders are created.
+            if(!GlobalVariables.isMediaBasePath())
+            {
+                Environment.Exit(0);
+            }
+             // Settings must be read before the intro check and the dark-mode check below, because
+             // both use them.
+             GlobalVariables.runInitFile();
+            GlobalVariables.createFoldersAndDefaults();
+            if (GlobalVariables.getIntro()){
+                GlobalVariables.playInto();
+            }
+            this.WindowState = FormWindowState.Maximized;
+            this.SetBounds(0, 0, Screen.FromControl(this).Bounds.Width, Screen.FromControl(this).Bounds.Height);
+        }
+        public Main()
+        {
+            InitializeComponent();
+            setup();
+            string basePath = GlobalVariables.basePath;
+
+            //get dir
+            var directories = CreateDirectory(basePath).EnumerateDirectories().OrderBy(s => s.Name);
+            // Folders are sorted by name. With only Movies and Tv present, mini is Movies and main
+            // is Tv. Another folder sorting before or after them changes which one is read.
+            DirectoryInfo mini = directories.First();
+            DirectoryInfo main = directories.Last();
+
+            //object containers
+            List<string> fileNames = new List<string>();
+            // The four lists are parallel, so index n in each describes the same item. An image
+            // path is null when no poster exists.
+            List<string> files = new List<string>();
+            List<string> imagePaths = new List<string>();
+            List<string> detailsPaths = new List<string>();
+
+            List<string> folderNames = new List<string>();
+            List<string> tvFolders = new List<string>();
+            List<string> folderImagePaths = new List<string>();
+            List<string> folderDetailsPaths = new List<string>();
+
+            //load get data from mini
+            foreach (var file in mini.EnumerateFiles())
+            {
+                fileNames.Add(substringFileName(file.FullName));
+                files.Add(file.FullName);
+                string tempStore = substringFileName(file.FullName);
+                string tempImagePath = GlobalVariables.checkImageFileExtension((basePath + "Movies\\Images\\" + tempStore));
+                imagePaths.Add(tempImagePath);
+                detailsPaths.Add(basePath + "Movies\\Details\\" + tempStore + ".txt");
+            }
+            //load get data from main
+            foreach (var folder in main.EnumerateDirectories())
+            {
+                folderNames.Add(substringFolderName(folder.FullName));
+                tvFolders.Add(folder.FullName);
+                string tempStore = substringFolderName(folder.FullName);
+                string tempImagePath = GlobalVariables.checkImageFileExtension(basePath + "Tv\\" + tempStore + "\\" + tempStore);
+                folderImagePaths.Add(tempImagePath);
+                folderDetailsPaths.Add(basePath + "Tv\\" + tempStore + "\\"+ tempStore + ".txt");
+            }    
+            
+            //delegate area
+            Header header = new Header();
+            // The header must be the first control, since resize and the lookups below index it as
+            // Controls[0].
+            header.SetBounds(0, 0, this.Width, 200);
+            this.Controls.Add(header);
+            header.resize();
+           
+            //sub delegates
+            Deck moviesDeck = new Deck();
+            Deck tvDeck = new Deck();
+            this.Controls.Add(moviesDeck);
+            this.Controls.Add(tvDeck);
+
+            //build initial decks
+            moviesDeck.buildDeck(fileNames, files, imagePaths, detailsPaths);
+            tvDeck.buildDeck(folderNames, tvFolders, folderImagePaths, folderDetailsPaths);
+
+            //build filter
+            string genreList = moviesDeck.getGenres();
+            genreList += tvDeck.getGenres();
+            DeckSortFilter dfs = (DeckSortFilter)header.Controls[0];
+            dfs.populateFilterOptions(genreList);
+            // Sorting runs only once both decks and the filter options exist.
+            dfs.sortAlpha(true);
+
+            //hide one of the decks depending on init.txt variable
+            if(GlobalVariables.getHideMovies())
+            {
+                moviesDeck.Visible = false;
+            }
+            //however we should always create both decks so that the sort and filter would function
+            else
+            {
+                tvDeck.Visible = false;
+            }
+
+            //lastly once everything is loaded get the settings button, get dark variable and set the settings color to true
+            Settings settings = (Settings)header.Controls[2];
+            if(GlobalVariables.getDark())
+            {
+                settings.turnOnDarkMode(true);
+            }
+        }
+    }
+}
