@@ -39,7 +39,7 @@ namespace Valtavia
             // Commas and semicolons both separate genres. For example, "Drama, Crime;Drama" yields
             // Drama and Crime. A trailing comma from Deck.getGenres adds an empty entry, and
             // choosing it matches every genre.
-            string[] genres = csv.Replace(",", ";").Split(";");
+            string[] genres = csv.Replace(",", ";").Split(';');
 
             foreach (string genre in genres)
             {

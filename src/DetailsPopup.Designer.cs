@@ -142,7 +142,7 @@ namespace Valtavia
             // 
             this.btn_delete_details.Location = new System.Drawing.Point(876, 12);
             this.btn_delete_details.Name = "btn_delete_details";
-            this.btn_delete_details.Size = new System.Drawing.Size(102, 23);
+            this.btn_delete_details.Size = new System.Drawing.Size(102, 25);
             this.btn_delete_details.TabIndex = 13;
             this.btn_delete_details.Text = "Delete Details";
             this.btn_delete_details.UseVisualStyleBackColor = true;
@@ -152,7 +152,7 @@ namespace Valtavia
             // 
             this.btn_delete_image.Location = new System.Drawing.Point(876, 41);
             this.btn_delete_image.Name = "btn_delete_image";
-            this.btn_delete_image.Size = new System.Drawing.Size(102, 23);
+            this.btn_delete_image.Size = new System.Drawing.Size(102, 25);
             this.btn_delete_image.TabIndex = 14;
             this.btn_delete_image.Text = "Delete Image";
             this.btn_delete_image.UseVisualStyleBackColor = true;

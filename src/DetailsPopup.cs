@@ -101,10 +101,18 @@ namespace Valtavia
         }
         private void btn_delete_image_Click(object sender, EventArgs e)
         {
+            // A card without a poster of its own has no image path and shows the default image,
+            // which is never deleted.
+            if (!System.IO.File.Exists(this.ImagePath) || this.ImagePath.Equals(GlobalVariables.defaultImagePath))
+            {
+                MessageBox.Show("The image file does not exist");
+                return;
+            }
             DialogResult result = MessageBox.Show("Are you sure you want to delete the image file?", "Warning", MessageBoxButtons.YesNo);
             if (result == DialogResult.Yes)
             {
-                MessageBox.Show("This feature is currently bugged...");
+                System.IO.File.Delete(this.ImagePath);
+                MessageBox.Show("Image has been deleted");
             }
         }
     }

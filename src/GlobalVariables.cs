@@ -23,7 +23,7 @@ namespace Valtavia
         /// appended directly.
         /// </summary>
         public static readonly string basePath = Environment.CurrentDirectory.ToLower().Contains("debug") ? "M:\\Media\\" : Environment.CurrentDirectory + "\\";
-        public static readonly string defaultImagePath = basePath + "Movies\\Images\\default.png";
+        public static readonly string defaultImagePath = basePath + "Movies\\Images\\Default.png";
 
         private static string version = "0.1 Beta";
 
@@ -33,7 +33,7 @@ namespace Valtavia
             {
                 try
                 {
-                    System.Diagnostics.Process.Start("explorer.exe", filepath);
+                    System.Diagnostics.Process.Start("explorer.exe", "\"" + filepath + "\"");
                 }
                 catch (Exception e)
                 {
@@ -79,13 +79,15 @@ namespace Valtavia
             System.Drawing.Image image;
             if (System.IO.File.Exists(imagePath))
             {
-                image = System.Drawing.Image.FromFile(imagePath);
+                image = System.Drawing.Image.FromFile(System.IO.Path.GetFullPath(imagePath));
             }
             else
             {
-                image = System.Drawing.Image.FromFile(defaultImagePath);
+                image = System.Drawing.Image.FromFile(System.IO.Path.GetFullPath(defaultImagePath));
             }
             System.Drawing.Bitmap bitMyImage = new System.Drawing.Bitmap(image, new System.Drawing.Size(160, 200));
+            // The copy is made, so the file is released and can be deleted.
+            image.Dispose();
             return bitMyImage;
         }
 
@@ -111,7 +113,7 @@ namespace Valtavia
         /// </summary>
         public static bool isMediaBasePath()
         {
-            if(!basePath.EndsWith("\\Media\\"))
+            if(!basePath.Replace('/', '\\').EndsWith("\\Media\\"))
             {
                 System.Windows.Forms.MessageBox.Show("Place the Valtavia.exe inside a Media folder to properly start app");
                 return false;
@@ -142,14 +144,14 @@ namespace Valtavia
             }
             // The default image is downloaded only when it is missing. A failed download is just
             // reported and startup continues.
-            if (!System.IO.File.Exists(basePath + "Movies\\Images\\Default.png"))
+            if (!System.IO.File.Exists(defaultImagePath))
             {
                 using (WebClient webClient = new WebClient())
                 {
                     try
                     {
                         string url = "https://clipart-library.com/new_gallery/84-849218_cross-mark-red-sign-icon-mark-symbol-cross.png";
-                        webClient.DownloadFile(new Uri(url), basePath + "Movies\\Images\\Default.png");
+                        webClient.DownloadFile(new Uri(url), defaultImagePath);
                     }
                     catch(Exception e)
                     {
@@ -171,7 +173,7 @@ namespace Valtavia
             using (System.IO.FileStream fs = System.IO.File.Create(path))
             {
                 byte[] txt = new System.Text.UTF8Encoding(true).GetBytes(text);
-                fs.Write(txt);
+                fs.Write(txt, 0, txt.Length);
             }
         }
 

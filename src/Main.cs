@@ -25,18 +25,18 @@ namespace Valtavia
             }
         }
         /// <summary>
-        /// Returns the text between the last backslash and the last dot. For example,
+        /// Returns the text between the last backslash or slash and the last dot. For example,
         /// "...\Movies\Heat.mkv" gives "Heat".
         /// </summary>
         public string substringFileName(string file)
         {
-            int index = file.LastIndexOf("\\") + 1;
+            int index = file.LastIndexOfAny(new char[] { '\\', '/' }) + 1;
             int length = file.LastIndexOf(".") - index;
             return file.Substring(index, length);
         }
         public string substringFolderName(string folder)
         {
-            int index = folder.LastIndexOf("\\") + 1;
+            int index = folder.LastIndexOfAny(new char[] { '\\', '/' }) + 1;
             return folder.Substring(index);
         }
         /// <summary>

@@ -202,7 +202,7 @@ namespace Valtavia
                                 // for GetPreamble. GetBytes does not add a BOM, so the file
                                 // contains just the raw JSON text.
                                 byte[] info = new UTF8Encoding(true).GetBytes(stringResponse);
-                                detailsFile.Write(info);
+                                detailsFile.Write(info, 0, info.Length);
                             }
                             txt_log.AppendText("Added details [" + showName + " " + seasonAndEpisode + "]" + Environment.NewLine);
 
@@ -308,7 +308,7 @@ namespace Valtavia
                     using (FileStream detailsFile = File.Create(foldername))
                     {
                         byte[] info = new UTF8Encoding(true).GetBytes(stringResponse);
-                        detailsFile.Write(info);
+                        detailsFile.Write(info, 0, info.Length);
                     }
                     txt_log.AppendText("Added details [" + strippedName + "]" + Environment.NewLine);
 
@@ -377,7 +377,7 @@ namespace Valtavia
                     using (FileStream detailsFile = File.Create(foldername))
                     {
                         byte[] info = new UTF8Encoding(true).GetBytes(stringResponse);
-                        detailsFile.Write(info);
+                        detailsFile.Write(info, 0, info.Length);
                     }
                     txt_log.AppendText("Added details [" + fileName + "]" + Environment.NewLine);
 
