@@ -81,12 +81,16 @@ namespace Valtavia.Tests
         [Fact]
         public void deleteImageKeepsTheDefaultPoster()
         {
-            Media.file("Movies/Heat.mkv");
-            Media.details("Movies/Details/Heat.txt", "Heat", "1995", "Crime", "Al Pacino");
-            List<string> said = null;
-            openDetails("Heat", inside: popup => said = Ui.answer(() => Ui.click(Ui.find<Button>(popup, "btn_delete_image"))));
-            Assert.Equal(new[] { "The image file does not exist" }, said);
-            Assert.True(File.Exists(GlobalVariables.defaultImagePath));
+            // Heat has no poster of its own; a movie named Default would take the default one.
+            foreach (string movie in new[] { "Heat", "Default" })
+            {
+                Media.file("Movies/" + movie + ".mkv");
+                Media.details("Movies/Details/" + movie + ".txt", movie, "1995", "Crime", "Al Pacino");
+                List<string> said = null;
+                openDetails(movie, inside: popup => said = Ui.answer(() => Ui.click(Ui.find<Button>(popup, "btn_delete_image"))));
+                Assert.Equal(new[] { "The image file does not exist" }, said);
+                Assert.True(File.Exists(GlobalVariables.defaultImagePath));
+            }
         }
     }
 }

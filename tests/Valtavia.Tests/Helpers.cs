@@ -24,7 +24,7 @@ namespace Valtavia.Tests
         static Media()
         {
             Directory.CreateDirectory(Path.Combine(root, "bin"));
-            File.WriteAllText(Path.Combine(root, "bin", "explorer.exe"), "#!/bin/sh\nprintf '%s\\n' \"$*\" >> '" + played + "'\n");
+            File.WriteAllText(Path.Combine(root, "bin", "explorer.exe"), "#!/bin/sh\nprintf '%s\\n' \"$@\" >> '" + played + "'\n");
             Process.Start("chmod", "+x " + Path.Combine(root, "bin", "explorer.exe")).WaitForExit();
             Environment.SetEnvironmentVariable("PATH", Path.Combine(root, "bin") + ":" + Environment.GetEnvironmentVariable("PATH"));
         }
