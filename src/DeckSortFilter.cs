@@ -176,7 +176,7 @@ namespace Valtavia
                 {
                     Deck deck = (Deck)control;
                     Details det = new Details();
-                    Dictionary<string, long> dts = new Dictionary<string, long>();
+                    List<KeyValuePair<string, long>> dts = new List<KeyValuePair<string, long>>();
                     foreach (Card card in deck.Controls)
                     {
                         det = card.getDetails();
@@ -184,10 +184,9 @@ namespace Valtavia
                         {
                             string key = card.getName();
                             // Only the first four characters of Year are read, so "2008–2013"
-                            // sorts as 2008. Keys are card names, and Add throws if two cards
-                            // share a name.
+                            // sorts as 2008.
                             long val = long.Parse(det.Year.Substring(0, 4));
-                            dts.Add(key, val);
+                            dts.Add(new KeyValuePair<string, long>(key, val));
                         }
                     }
 
@@ -228,14 +227,14 @@ namespace Valtavia
                 if (control.GetType() == typeof(Deck))
                 {
                     Deck deck = (Deck)control;
-                    Dictionary<DateTime, string> dts = new Dictionary<DateTime, string>();
+                    List<KeyValuePair<DateTime, string>> dts = new List<KeyValuePair<DateTime, string>>();
                     foreach (Card card in deck.Controls)
                     {
                         string path = card.getFilePath();
                         string name = card.getName();
-                        // Keys are creation times, and Add throws if two paths have identical
-                        // creation times.
-                        dts.Add(File.GetCreationTime(path), name);
+                        // Keys are creation times. Paths with identical creation times keep their
+                        // order in Controls, since OrderBy is stable.
+                        dts.Add(new KeyValuePair<DateTime, string>(File.GetCreationTime(path), name));
                     }
 
                     var asc_sort = dts.OrderBy(entry => entry.Key);

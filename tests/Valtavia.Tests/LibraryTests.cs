@@ -89,12 +89,18 @@ namespace Valtavia.Tests
         [Fact]
         public void sortsByTitleReleaseYearAndDateAddedBothWays()
         {
-            // Added in the order Zodiac, Alien, Heat; released Heat, Zodiac, Alien.
-            foreach (string[] movie in new[] { new[] { "Zodiac", "1995" }, new[] { "Alien", "2007" }, new[] { "Heat", "1979" } })
+            // Added in the order Zodiac, Alien, Heat; released Heat, Zodiac, Alien. Heat.srt is a
+            // second Heat card, added at the same time as Heat.mkv.
+            string[][] movies = { new[] { "Zodiac", "1995", "Zodiac.mkv" }, new[] { "Alien", "2007", "Alien.mkv" }, new[] { "Heat", "1979", "Heat.mkv", "Heat.srt" } };
+            for (int i = 0; i < movies.Length; i++)
             {
-                Media.file("Movies/" + movie[0] + ".mkv");
-                Media.details("Movies/Details/" + movie[0] + ".txt", movie[0], movie[1], "Drama", "Nobody");
-                System.Threading.Thread.Sleep(30);
+                Media.details("Movies/Details/" + movies[i][0] + ".txt", movies[i][0], movies[i][1], "Drama", "Nobody");
+                foreach (string name in movies[i].Skip(2))
+                {
+                    string file = Media.file("Movies/" + name);
+                    File.SetCreationTime(file, new DateTime(2020, 1, i + 1));
+                    File.SetLastWriteTime(file, new DateTime(2020, 1, i + 1));
+                }
             }
             Main main = new Main();
             DeckSortFilter sortFilter = Ui.find<DeckSortFilter>(main, "DeckSortFilter");
