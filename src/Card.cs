@@ -33,7 +33,7 @@ namespace Valtavia
                 MessageBox.Show("The detail file does not exist");
                 return;
             }
-            DetailsPopup popup = new DetailsPopup(ImagePath, DetailsPath);
+            using DetailsPopup popup = new DetailsPopup(ImagePath, DetailsPath);
             popup.ShowDialog();
         }
 
@@ -46,7 +46,7 @@ namespace Valtavia
             // handed to openMedia as a single file.
             if (Directory.Exists(FilePath)) 
             {
-                TvPopup popup = new TvPopup(FilePath, ImagePath, FileName);
+                using TvPopup popup = new TvPopup(FilePath, ImagePath, FileName);
                 popup.ShowDialog();
             }
             else

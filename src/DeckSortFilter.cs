@@ -188,6 +188,12 @@ namespace Valtavia
                             long val = long.Parse(det.Year.Substring(0, 4));
                             dts.Add(new KeyValuePair<string, long>(key, val));
                         }
+                        else
+                        {
+                            // A card without details sorts as year 0, so it is still placed when
+                            // no filter or search hides it.
+                            dts.Add(new KeyValuePair<string, long>(card.getName(), 0));
+                        }
                     }
 
                     // OrderBy is stable, so titles from the same year keep their order in

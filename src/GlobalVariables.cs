@@ -68,7 +68,8 @@ namespace Valtavia
         public static string stripFileExtension(string filePath)
         {
             int index = filePath.LastIndexOf('.');
-            return filePath.Substring(0, index);
+            // A name without a dot has no extension to strip.
+            return index < 0 ? filePath : filePath.Substring(0, index);
         }
         /// <summary>
         /// Always returns a 160 by 200 bitmap, the size of the poster boxes. A null or missing path

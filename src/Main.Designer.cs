@@ -38,6 +38,7 @@ namespace Valtavia
             this.Name = "Main";
             this.Text = "Valtavia";
             this.ResizeEnd += new System.EventHandler(this.resize);
+            this.Resize += new System.EventHandler(this.windowStateChange);
             this.ResumeLayout(false);
         }
 

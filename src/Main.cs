@@ -21,17 +21,18 @@ namespace Valtavia
             catch(Exception e)
             {
                 Console.WriteLine("Failed to create main directory\n" + e.Message);
-                return new DirectoryInfo("");
+                return new DirectoryInfo(filePath);
             }
         }
         /// <summary>
         /// Returns the text between the last backslash or slash and the last dot. For example,
-        /// "...\Movies\Heat.mkv" gives "Heat".
+        /// "...\Movies\Heat.mkv" gives "Heat". A name without a dot of its own is returned whole.
         /// </summary>
         public string substringFileName(string file)
         {
             int index = file.LastIndexOfAny(new char[] { '\\', '/' }) + 1;
-            int length = file.LastIndexOf(".") - index;
+            int dot = file.LastIndexOf(".");
+            int length = (dot < index ? file.Length : dot) - index;
             return file.Substring(index, length);
         }
         public string substringFolderName(string folder)
@@ -53,6 +54,19 @@ namespace Valtavia
             header.resize();
             DeckSortFilter filterSort = (DeckSortFilter)header.Controls[0];
             filterSort.sortChange(sender, e);
+        }
+        private FormWindowState windowState;
+        /// <summary>
+        /// Runs on Resize. Maximizing or restoring the window raises no ResizeEnd, so a change of
+        /// WindowState runs resize here.
+        /// </summary>
+        public void windowStateChange(object sender, EventArgs e)
+        {
+            if (this.WindowState != this.windowState)
+            {
+                this.windowState = this.WindowState;
+                resize(sender, e);
+            }
         }
         private void setup()
         {

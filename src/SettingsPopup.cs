@@ -160,14 +160,14 @@ namespace Valtavia
                             continue;
                         }
 
-                        // The show name is inserted into the query without escaping. The two
-                        // Replace calls turn "Season2" into "Season=2" and "Episode5" into
-                        // "Episode=5", so the query ends "&t=Show&Season=2&Episode=5".
-                        string request = "http://www.omdbapi.com/?apikey="+ omdbKey +"&t="+showName+ "&"+fullSeason+"&"+fullEpisode;
-                        request = request.Replace("Season", "Season=");
-                        request = request.Replace("Episode", "Episode=");
+                        // The show name is escaped, and left out of the two Replace calls. They
+                        // turn "Season2" into "Season=2" and "Episode5" into "Episode=5", so the
+                        // query ends "&t=Show&Season=2&Episode=5".
+                        fullSeason = fullSeason.Replace("Season", "Season=");
+                        fullEpisode = fullEpisode.Replace("Episode", "Episode=");
+                        string request = "http://www.omdbapi.com/?apikey="+ omdbKey +"&t="+Uri.EscapeDataString(showName)+ "&"+fullSeason+"&"+fullEpisode;
 
-                        HttpClient client = new HttpClient();
+                        using HttpClient client = new HttpClient();
 
                         client.BaseAddress = new Uri(request);
                         // Add an Accept header for JSON format.
@@ -175,7 +175,7 @@ namespace Valtavia
                             new MediaTypeWithQualityHeaderValue("application/json"));
 
                         // List data response.
-                        HttpResponseMessage response = client.GetAsync(request).Result;// Blocking call!
+                        using HttpResponseMessage response = getResponse(client, request);// Blocking call!
                         // A successful HTTP status can still carry a "not found" answer in the
                         // body. That case is detected through the Response flag in the parsed
                         // DetailErrors, not through the status code.
@@ -279,9 +279,9 @@ namespace Valtavia
                     continue;
                 }
 
-                string request = "http://www.omdbapi.com/?apikey=" + omdbKey + "&t=" + strippedName;
+                string request = "http://www.omdbapi.com/?apikey=" + omdbKey + "&t=" + Uri.EscapeDataString(strippedName);
 
-                HttpClient client = new HttpClient();
+                using HttpClient client = new HttpClient();
 
                 client.BaseAddress = new Uri(request);
                 // Add an Accept header for JSON format.
@@ -289,7 +289,7 @@ namespace Valtavia
                     new MediaTypeWithQualityHeaderValue("application/json"));
 
                 // List data response.
-                HttpResponseMessage response = client.GetAsync(request).Result;// Blocking call!
+                using HttpResponseMessage response = getResponse(client, request);// Blocking call!
                 if (response.IsSuccessStatusCode)
                 {
                     // Parse the response body.
@@ -348,9 +348,9 @@ namespace Valtavia
                     continue;
                 }
 
-                string request = "http://www.omdbapi.com/?apikey=" + omdbKey + "&t=" + fileName;
+                string request = "http://www.omdbapi.com/?apikey=" + omdbKey + "&t=" + Uri.EscapeDataString(fileName);
 
-                HttpClient client = new HttpClient();
+                using HttpClient client = new HttpClient();
 
                 client.BaseAddress = new Uri(request);
                 // Add an Accept header for JSON format.
@@ -358,7 +358,7 @@ namespace Valtavia
                     new MediaTypeWithQualityHeaderValue("application/json"));
 
                 // List data response.
-                HttpResponseMessage response = client.GetAsync(request).Result;// Blocking call!
+                using HttpResponseMessage response = getResponse(client, request);// Blocking call!
                 if (response.IsSuccessStatusCode)
                 {
                     // Parse the response body.
@@ -389,6 +389,22 @@ namespace Valtavia
                         txt_log.AppendText("API request failed [" + fileName + "]" + Environment.NewLine);
                     }
                 }
+            }
+        }
+
+        /// <summary>
+        /// Waits for the answer to request. A request that gets no answer, for example when the
+        /// network drops, comes back as a failed response, so the run logs it and goes on.
+        /// </summary>
+        private static HttpResponseMessage getResponse(HttpClient client, string request)
+        {
+            try
+            {
+                return client.GetAsync(request).Result;
+            }
+            catch (AggregateException)
+            {
+                return new HttpResponseMessage(HttpStatusCode.ServiceUnavailable);
             }
         }
         #region ImageDownload

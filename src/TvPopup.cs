@@ -98,7 +98,7 @@ namespace Valtavia
                 MessageBox.Show("The detail file does not exist");
                 return;
             }
-            DetailsPopup popup = new DetailsPopup(ImagePath, detailsPath);
+            using DetailsPopup popup = new DetailsPopup(ImagePath, detailsPath);
             popup.ShowDialog();
         }
     }

@@ -37,18 +37,21 @@ namespace Valtavia.Tests
             Media.details("Movies/Details/Heat.txt", "Heat", "1995", "Crime", "Al Pacino", "7.5");
             Media.file("Movies/Alien.mkv");
             Media.details("Movies/Details/Alien.txt", "Alien", "1979", "Horror", "Sigourney Weaver", "N/A");
+            // The popup is disposed once closed, so what it shows is read while it is open.
             Form popup = null;
-            openDetails("Heat", inside: form => popup = form);
+            string[] texts = null, heat = null, alien = null;
+            openDetails("Heat", inside: form =>
+            {
+                popup = form;
+                texts = new[] { "title", "released", "genre", "actors", "plot" }.Select(name => Ui.find<Label>(form, name).Text).ToArray();
+                heat = stars(form);
+            });
             Assert.IsType<DetailsPopup>(popup);
-            Assert.Equal("Heat", Ui.find<Label>(popup, "title").Text);
-            Assert.Equal("01 Jan 1995", Ui.find<Label>(popup, "released").Text);
-            Assert.Equal("Crime", Ui.find<Label>(popup, "genre").Text);
-            Assert.Equal("Al Pacino", Ui.find<Label>(popup, "actors").Text);
-            Assert.Equal("A plot.", Ui.find<Label>(popup, "plot").Text);
-            Assert.Equal(new[] { "full", "full", "full", "full", "full", "full", "full", "half", "empty", "empty" }, stars(popup));
+            Assert.Equal(new[] { "Heat", "01 Jan 1995", "Crime", "Al Pacino", "A plot." }, texts);
+            Assert.Equal(new[] { "full", "full", "full", "full", "full", "full", "full", "half", "empty", "empty" }, heat);
 
-            openDetails("Alien", inside: form => popup = form);
-            Assert.Equal(Enumerable.Repeat("empty", 10), stars(popup));
+            openDetails("Alien", inside: form => alien = stars(form));
+            Assert.Equal(Enumerable.Repeat("empty", 10), alien);
         }
 
         [Fact]

@@ -41,11 +41,12 @@ namespace Valtavia.Tests
             Media.details("Movies/Details/Heat.txt", "Heat", "1995", "Crime", "Al Pacino");
             Media.poster("Movies/Images/Heat.png", Color.Red);
             Media.file("Movies/Alien.mp4");
+            Media.file("Movies/Notes");
             Media.poster("Tv/Signal Lost/Signal Lost.jpg", Color.Blue);
 
             Main main = new Main();
             main.Show();
-            Assert.Equal(new[] { "Alien", "Heat" }, Ui.shown(Ui.movies(main)));
+            Assert.Equal(new[] { "Alien", "Heat", "Notes" }, Ui.shown(Ui.movies(main)));
             Assert.Equal(new[] { "Signal Lost" }, Ui.shown(Ui.shows(main)));
             Card heat = Ui.movies(main).getCardByName("Heat");
             Card alien = Ui.movies(main).getCardByName("Alien");
@@ -89,12 +90,14 @@ namespace Valtavia.Tests
         [Fact]
         public void sortsByTitleReleaseYearAndDateAddedBothWays()
         {
-            // Added in the order Zodiac, Alien, Heat; released Heat, Zodiac, Alien. Heat.srt is a
-            // second Heat card, added at the same time as Heat.mkv.
-            string[][] movies = { new[] { "Zodiac", "1995", "Zodiac.mkv" }, new[] { "Alien", "2007", "Alien.mkv" }, new[] { "Heat", "1979", "Heat.mkv", "Heat.srt" } };
+            // Added in the order Zodiac, Alien, Heat, Blank; released Heat, Zodiac, Alien, and Blank
+            // has no details. Heat.srt is a second Heat card, added at the same time as Heat.mkv.
+            string[][] movies = { new[] { "Zodiac", "1995", "Zodiac.mkv" }, new[] { "Alien", "2007", "Alien.mkv" }, new[] { "Heat", "1979", "Heat.mkv", "Heat.srt" },
+                new[] { "Blank", null, "Blank.mkv" } };
             for (int i = 0; i < movies.Length; i++)
             {
-                Media.details("Movies/Details/" + movies[i][0] + ".txt", movies[i][0], movies[i][1], "Drama", "Nobody");
+                if (movies[i][1] != null)
+                    Media.details("Movies/Details/" + movies[i][0] + ".txt", movies[i][0], movies[i][1], "Drama", "Nobody");
                 foreach (string name in movies[i].Skip(2))
                 {
                     string file = Media.file("Movies/" + name);
@@ -107,9 +110,9 @@ namespace Valtavia.Tests
             ComboBox sort = Ui.find<ComboBox>(sortFilter, "sort");
             string[][] expected =
             {
-                new[] { "Alien", "Heat", "Zodiac" }, new[] { "Zodiac", "Heat", "Alien" },
-                new[] { "Heat", "Zodiac", "Alien" }, new[] { "Alien", "Zodiac", "Heat" },
-                new[] { "Zodiac", "Alien", "Heat" }, new[] { "Heat", "Alien", "Zodiac" },
+                new[] { "Alien", "Blank", "Heat", "Zodiac" }, new[] { "Zodiac", "Heat", "Blank", "Alien" },
+                new[] { "Blank", "Heat", "Zodiac", "Alien" }, new[] { "Alien", "Zodiac", "Heat", "Blank" },
+                new[] { "Zodiac", "Alien", "Heat", "Blank" }, new[] { "Blank", "Heat", "Alien", "Zodiac" },
             };
             for (int i = 0; i < expected.Length; i++)
             {

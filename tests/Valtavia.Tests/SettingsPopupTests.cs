@@ -65,26 +65,44 @@ namespace Valtavia.Tests
         public void getDetailsWritesMovieAndShowDetailsAndLogsSkipsAndMisses()
         {
             Media.file("Movies/Night Harbor.mkv");
-            Media.file("Movies/Unknown Film.mkv");
+            Media.file("Movies/Unknown Film");
+            Media.file("Movies/Salt & Ash.mkv");
             Media.file("Movies/Iron Valley.mkv");
             Media.details("Movies/Details/Iron Valley.txt", "Iron Valley", "1987", "Western", "Ben Ostrow");
             Media.file("Tv/Signal Lost/Season 1/Signal Lost S01E01.mkv");
             Directory.CreateDirectory(Path.Combine(Media.path, "Tv", "Nowhere Show"));
+            Directory.CreateDirectory(Path.Combine(Media.path, "Tv", "Tides & Seasons"));
             open("valtavia-local");
-            Assert.Equal(new[] { "Added details [Night Harbor]", "Added details [Signal Lost]", "Details file already exists [Iron Valley]",
+            Assert.Equal(new[] { "Added details [Night Harbor]", "Added details [Salt & Ash]", "Added details [Signal Lost]", "Added details [Tides & Seasons]",
+                "Details file already exists [Iron Valley]",
                 "Movie not found! [Nowhere Show]", "Movie not found! [Unknown Film]" }, run("btn_details", "[Nowhere Show]"));
             Assert.Equal("7.5", read("Movies/Details/Night Harbor.txt").ImdbRating);
             Assert.Equal("Mystery, Sci-Fi", read("Tv/Signal Lost/Signal Lost.txt").Genre);
+            Assert.Equal("Salt & Ash", read("Movies/Details/Salt & Ash.txt").Title);
+            Assert.Equal("Documentary", read("Tv/Tides & Seasons/Tides & Seasons.txt").Genre);
             Assert.False(File.Exists(Path.Combine(Media.path, "Movies", "Details", "Unknown Film.txt")));
         }
 
         [Fact]
-        public void getDetailsLogsARefusedKeyAndAsksForAMissingOne()
+        public void getDetailsLogsARefusedKeyAnUnreachableServerAndAsksForAMissingKey()
         {
             Media.file("Movies/Night Harbor.mkv");
             open("wrong-key");
             Assert.Equal(new[] { "API request failed [Night Harbor]" }, run("btn_details", "[Night Harbor]"));
             Assert.False(File.Exists(Path.Combine(Media.path, "Movies", "Details", "Night Harbor.txt")));
+
+            // Requests through a proxy on a closed port get no answer, as when the network drops.
+            Media.file("Tv/Signal Lost/Season 1/Signal Lost S01E01.mkv");
+            Ui.find<TextBox>(popup, "txt_api_key").Text = "valtavia-local";
+            Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:9");
+            try
+            {
+                Assert.Equal(new[] { "API request failed [Night Harbor]", "API request failed [Signal Lost]" }, run("btn_details", "[Signal Lost]"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("http_proxy", null);
+            }
 
             Ui.find<TextBox>(popup, "txt_api_key").Text = "";
             Assert.Equal(new[] { "Please generate an api key before trying to get details" },
@@ -99,11 +117,14 @@ namespace Valtavia.Tests
                 Media.file("Tv/Signal Lost/" + episode);
             }
             Media.details("Tv/Signal Lost/Season 1/Details/Signal Lost S01E02.txt", "Static", "2012", "Mystery", "June Park");
+            Media.file("Tv/Tides & Seasons/Season 1/Tides & Seasons S01E01.mkv");
             open("valtavia-local");
-            Assert.Equal(new[] { "Added details [Signal Lost S01E01]", "Added details [Signal Lost S02E02]", "Details already exists [Signal Lost S01E02]",
+            Assert.Equal(new[] { "Added details [Signal Lost S01E01]", "Added details [Signal Lost S02E02]", "Added details [Tides & Seasons S01E01]",
+                "Details already exists [Signal Lost S01E02]",
                 "Series or episode not found! [Signal Lost S03E01]" }, run("btn_episode_details", "[Signal Lost S03E01]"));
             Assert.Equal("First Contact", read("Tv/Signal Lost/Season 1/Details/Signal Lost S01E01.txt").Title);
             Assert.Equal("Dead Air", read("Tv/Signal Lost/Season 2/Details/Signal Lost S02E02.txt").Title);
+            Assert.Equal("Spring Tide", read("Tv/Tides & Seasons/Season 1/Details/Tides & Seasons S01E01.txt").Title);
         }
 
         [Fact]

@@ -23,7 +23,7 @@ namespace Valtavia.Tests
             Card show = Ui.shows(new Main()).getCardByName("Signal Lost");
             List<object> seasons = null, episodes = null;
             List<string> said = null;
-            Form details = null;
+            string title = null;
             Ui.answer(() => Ui.doubleClick(Ui.find<PictureBox>(show, "image")), inside: popup =>
             {
                 ListBox seasonList = Ui.find<ListBox>(popup, "seasons"), episodeList = Ui.find<ListBox>(popup, "episodes");
@@ -36,13 +36,13 @@ namespace Valtavia.Tests
                 Ui.click(Ui.find<Button>(popup, "btn_play"));
                 said.AddRange(Ui.answer(() => Ui.click(Ui.find<Button>(popup, "btn_details"))));
                 episodeList.SelectedItem = "Episode2";
-                Ui.answer(() => Ui.click(Ui.find<Button>(popup, "btn_details")), inside: form => details = form);
+                Ui.answer(() => Ui.click(Ui.find<Button>(popup, "btn_details")), inside: form => title = Ui.find<Label>(form, "title").Text);
             });
             Assert.Equal(new[] { "Season2", "Season10" }, seasons);
             Assert.Equal(new[] { "Episode1", "Episode2", "Episode10" }, episodes);
             Assert.Equal(new[] { "Empty Season", "Empty Episode", "The detail file does not exist" }, said);
             Assert.Equal(new[] { Path.Combine(Media.path, "Tv", "Signal Lost", "Season 2", "Signal Lost S02E10.mkv") }, Media.playedPaths(1));
-            Assert.Equal("Static", Ui.find<Label>(details, "title").Text);
+            Assert.Equal("Static", title);
         }
     }
 }
