@@ -86,17 +86,17 @@ namespace Valtavia
             {
                 image = System.Drawing.Image.FromFile(System.IO.Path.GetFullPath(defaultImagePath));
             }
-            System.Drawing.Bitmap bitMyImage = new System.Drawing.Bitmap(image, new System.Drawing.Size(160, 200));
+            System.Drawing.Bitmap resizedImage = new System.Drawing.Bitmap(image, new System.Drawing.Size(160, 200));
             // The copy is made, so the file is released and can be deleted.
             image.Dispose();
-            return bitMyImage;
+            return resizedImage;
         }
 
         /// <summary>
         /// Explorer hands the clip to the default player and returns at once. The sleep then blocks
         /// the calling thread for five seconds, and during startup that delays the main window.
         /// </summary>
-        public static void playInto()
+        public static void playIntro()
         {
             if (getDark())
             {
@@ -207,11 +207,11 @@ namespace Valtavia
             {
                 if(line.ToLower().Contains("intro:"))
                 {
-                    intro = line.ToLower().Contains("true") ? true : false;
+                    intro = line.ToLower().Contains("true");
                 }
                 else if(line.ToLower().Contains("dark:"))
                 {
-                    dark = line.ToLower().Contains("true") ? true : false;
+                    dark = line.ToLower().Contains("true");
                 }
                 else if(line.ToLower().Contains("key:"))
                 {
@@ -221,7 +221,7 @@ namespace Valtavia
                 }
                 else if(line.ToLower().Contains("hidemovies:"))
                 {
-                    hideMovies = line.ToLower().Contains("true") ? true : false;
+                    hideMovies = line.ToLower().Contains("true");
                 }
             }
         }

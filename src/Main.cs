@@ -80,7 +80,7 @@ namespace Valtavia
              GlobalVariables.runInitFile();
             GlobalVariables.createFoldersAndDefaults();
             if (GlobalVariables.getIntro()){
-                GlobalVariables.playInto();
+                GlobalVariables.playIntro();
             }
             this.WindowState = FormWindowState.Maximized;
             this.SetBounds(0, 0, Screen.FromControl(this).Bounds.Width, Screen.FromControl(this).Bounds.Height);
