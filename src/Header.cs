@@ -9,8 +9,8 @@ namespace Valtavia
             InitializeComponent();
             // Child order is fixed: 0 is the sort/filter, 1 the selector and 2 the settings.
             // resize and Main index Controls by these positions.
-            DeckSortFilter dfs = new DeckSortFilter();
-            this.Controls.Add(dfs);
+            DeckSortFilter sortFilter = new DeckSortFilter();
+            this.Controls.Add(sortFilter);
             Selector selector = new Selector();
             this.Controls.Add(selector);
             Settings settings = new Settings();
@@ -19,7 +19,7 @@ namespace Valtavia
 
         public void resize()
         {
-            int width = (int)this.Parent.Width;
+            int width = this.Parent.Width;
             this.Width = width;
             Selector selector = (Selector)this.Controls[1];
             // Above 1200 the selector sits centred in one row. From 801 to 1200 it stacks beside

@@ -52,8 +52,8 @@ namespace Valtavia
             }
             Header header = (Header)this.Controls[0];
             header.resize();
-            DeckSortFilter filterSort = (DeckSortFilter)header.Controls[0];
-            filterSort.sortChange(sender, e);
+            DeckSortFilter sortFilter = (DeckSortFilter)header.Controls[0];
+            sortFilter.sortChange(sender, e);
         }
         private FormWindowState windowState;
         /// <summary>
@@ -93,10 +93,10 @@ namespace Valtavia
 
             //get dir
             var directories = CreateDirectory(basePath).EnumerateDirectories().OrderBy(s => s.Name);
-            // Folders are sorted by name. With only Movies and Tv present, mini is Movies and main
-            // is Tv. Another folder sorting before or after them changes which one is read.
-            DirectoryInfo mini = directories.First();
-            DirectoryInfo main = directories.Last();
+            // Folders are sorted by name. With only Movies and Tv present, the first is Movies and
+            // the last is Tv. Another folder sorting before or after them changes which one is read.
+            DirectoryInfo moviesFolder = directories.First();
+            DirectoryInfo tvFolder = directories.Last();
 
             //object containers
             List<string> fileNames = new List<string>();
@@ -111,28 +111,26 @@ namespace Valtavia
             List<string> folderImagePaths = new List<string>();
             List<string> folderDetailsPaths = new List<string>();
 
-            //load get data from mini
-            foreach (var file in mini.EnumerateFiles())
+            //load get data from the movies folder
+            foreach (var file in moviesFolder.EnumerateFiles())
             {
                 fileNames.Add(substringFileName(file.FullName));
                 files.Add(file.FullName);
-                string tempStore = substringFileName(file.FullName);
-                string tempImagePath = GlobalVariables.checkImageFileExtension((basePath + "Movies\\Images\\" + tempStore));
-                imagePaths.Add(tempImagePath);
-                detailsPaths.Add(basePath + "Movies\\Details\\" + tempStore + ".txt");
+                string fileName = substringFileName(file.FullName);
+                imagePaths.Add(GlobalVariables.checkImageFileExtension(basePath + "Movies\\Images\\" + fileName));
+                detailsPaths.Add(basePath + "Movies\\Details\\" + fileName + ".txt");
             }
-            //load get data from main
-            foreach (var folder in main.EnumerateDirectories())
+            //load get data from the tv folder
+            foreach (var folder in tvFolder.EnumerateDirectories())
             {
                 folderNames.Add(substringFolderName(folder.FullName));
                 tvFolders.Add(folder.FullName);
-                string tempStore = substringFolderName(folder.FullName);
-                string tempImagePath = GlobalVariables.checkImageFileExtension(basePath + "Tv\\" + tempStore + "\\" + tempStore);
-                folderImagePaths.Add(tempImagePath);
-                folderDetailsPaths.Add(basePath + "Tv\\" + tempStore + "\\"+ tempStore + ".txt");
+                string folderName = substringFolderName(folder.FullName);
+                folderImagePaths.Add(GlobalVariables.checkImageFileExtension(basePath + "Tv\\" + folderName + "\\" + folderName));
+                folderDetailsPaths.Add(basePath + "Tv\\" + folderName + "\\"+ folderName + ".txt");
             }    
             
-            //delegate area
+            //header
             Header header = new Header();
             // The header must be the first control, since resize and the lookups below index it as
             // Controls[0].
@@ -140,7 +138,7 @@ namespace Valtavia
             this.Controls.Add(header);
             header.resize();
            
-            //sub delegates
+            //decks
             Deck moviesDeck = new Deck();
             Deck tvDeck = new Deck();
             this.Controls.Add(moviesDeck);
@@ -153,10 +151,10 @@ namespace Valtavia
             //build filter
             string genreList = moviesDeck.getGenres();
             genreList += tvDeck.getGenres();
-            DeckSortFilter dfs = (DeckSortFilter)header.Controls[0];
-            dfs.populateFilterOptions(genreList);
+            DeckSortFilter sortFilter = (DeckSortFilter)header.Controls[0];
+            sortFilter.populateFilterOptions(genreList);
             // Sorting runs only once both decks and the filter options exist.
-            dfs.sortAlpha(true);
+            sortFilter.sortAlpha(true);
 
             //hide one of the decks depending on init.txt variable
             if(GlobalVariables.getHideMovies())
