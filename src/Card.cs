@@ -79,8 +79,7 @@ namespace Valtavia
             // treat such a card as having no details.
             if (File.Exists(filepath))
             {
-                string file = File.ReadAllText(filepath);
-                this.DetailsJson = JsonConvert.DeserializeObject<Details>(file);
+                this.DetailsJson = JsonConvert.DeserializeObject<Details>(File.ReadAllText(filepath));
             }
         }
 
@@ -100,11 +99,11 @@ namespace Valtavia
         {
             // Only names of 25 characters or more get a tooltip on the title label.
             if (name.Length < 25) return;
-            ToolTip ToolTip1 = new ToolTip 
+            ToolTip toolTip = new ToolTip 
             {
                 ShowAlways = true
             };
-            ToolTip1.SetToolTip(this.title, name);
+            toolTip.SetToolTip(this.title, name);
         }
 
         public string getFilePath()

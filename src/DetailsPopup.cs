@@ -32,7 +32,7 @@ namespace Valtavia
             if (System.IO.File.Exists(detailspath))
             {
                 DetailsJson = System.IO.File.ReadAllText(detailspath);
-                Details details = (Details)Newtonsoft.Json.JsonConvert.DeserializeObject<Details>(DetailsJson);
+                Details details = JsonConvert.DeserializeObject<Details>(DetailsJson);
                 // An empty details file deserializes to null, so the popup stays unpopulated.
                 if (details == null)
                 {
@@ -59,7 +59,7 @@ namespace Valtavia
                 double ceiling = Math.Ceiling(rating);
                 // This is the fractional part of the rating. It decides the star after the last
                 // whole one.
-                double bottomString = rating - floor;
+                double fraction = rating - floor;
                 // There are ten stars, one per rating point. For example, 7.8 gives eight full
                 // stars (fraction above .7), 7.5 gives seven full and one half, and 7.1 gives
                 // seven full. A rating that cannot be parsed reads as 0 and shows all stars empty.
@@ -70,11 +70,11 @@ namespace Valtavia
                     {
                         starPbox.Image = full;
                     }
-                    else if (ceiling == i && bottomString > .7)
+                    else if (ceiling == i && fraction > .7)
                     {
                         starPbox.Image = full;
                     }
-                    else if (ceiling == i && bottomString > .2)
+                    else if (ceiling == i && fraction > .2)
                     {
                         starPbox.Image = half;
                     }

@@ -28,16 +28,16 @@ namespace Valtavia
         {
             // Assumes the parent is a Header (the cast throws otherwise) and that the header's
             // parent holds the movie list at index 1 and the TV list at index 2.
-            Control appBox = (Control)(Header)Parent;
-            appBox.Parent.Controls[1].Visible = true;
-            appBox.Parent.Controls[2].Visible = false;
+            Header header = (Header)Parent;
+            header.Parent.Controls[1].Visible = true;
+            header.Parent.Controls[2].Visible = false;
         }
 
         private void tv_Click(object sender, EventArgs e)
         {
-            Control appBox = (Control)(Header)Parent;
-            appBox.Parent.Controls[1].Visible = false;
-            appBox.Parent.Controls[2].Visible = true;
+            Header header = (Header)Parent;
+            header.Parent.Controls[1].Visible = false;
+            header.Parent.Controls[2].Visible = true;
         }
     }
 }

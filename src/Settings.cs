@@ -20,10 +20,10 @@ namespace Valtavia
         {
             new SettingsPopup().Show();
         }
-        public void swapTextColour(bool dark)
+        public void swapTextColour(bool light)
         {
             //Forcefully change all label foreground colours to white/black for each card
-            foreach (Control c in ((Control)(Header) Parent).Parent.Controls)
+            foreach (Control c in ((Header)Parent).Parent.Controls)
             {
                 // Exact type match, so subclasses of Deck are skipped; every child of a Deck is
                 // cast to Card and throws if it is anything else.
@@ -31,9 +31,9 @@ namespace Valtavia
                 {
                     foreach (Card card in c.Controls)
                     {
-                        // The flag means the new theme is light, since turnOnDarkMode passes the
-                        // inverse: black titles on light, white on gray.
-                        if (dark) { card.title.ForeColor = Color.FromName("Black"); }
+                        // turnOnDarkMode passes the inverse of its dark flag: black titles on light,
+                        // white on gray.
+                        if (light) { card.title.ForeColor = Color.FromName("Black"); }
                         else { card.title.ForeColor = Color.FromName("White"); }
                     }
                 }
@@ -45,20 +45,20 @@ namespace Valtavia
             // Titles are recoloured before the backgrounds; the global flag is set first so later
             // reads see the new mode.
             swapTextColour(!dark);
-            Control appBox = (Control)(Header)Parent;
+            Header header = (Header)Parent;
 
             if (!dark)
             {
                 // The label names the mode a click switches to, not the current one.
                 darkMode.Text = "Dark";
                 this.BackColor = Color.FromName("Control");
-                appBox.Parent.BackColor = Color.FromName("Control");
+                header.Parent.BackColor = Color.FromName("Control");
             }
             else
             {
                 darkMode.Text = "Light";
                 this.BackColor = Color.FromName("Gray");
-                appBox.Parent.BackColor = Color.FromName("Gray");
+                header.Parent.BackColor = Color.FromName("Gray");
             }
         }
     }
