@@ -183,15 +183,14 @@ namespace Valtavia
                         {
                             // Parse the response body.
                             var stringResponse    = await response.Content.ReadAsStringAsync();
-                            DetailErrors DE       = JsonConvert.DeserializeObject<DetailErrors>(stringResponse);
-                            Details details       = JsonConvert.DeserializeObject<Details>(stringResponse);
+                            DetailErrors detailErrors = JsonConvert.DeserializeObject<DetailErrors>(stringResponse);
                             // Only bodies whose Response flag is true are written to disk, so
                             // failed lookups are not stored and are retried on the next run.
-                            if (!DE.Response)
+                            if (!detailErrors.Response)
                             {
                                 if (Errors)
                                 {
-                                    txt_log.AppendText(DE.Error + " [" + showName + " " + seasonAndEpisode + "]" + Environment.NewLine);
+                                    txt_log.AppendText(detailErrors.Error + " [" + showName + " " + seasonAndEpisode + "]" + Environment.NewLine);
                                 }
                                 continue;
                             }
@@ -252,11 +251,11 @@ namespace Valtavia
         {
             var omdbKey             = GlobalVariables.getOmdbKey();
             var moviePath           = GlobalVariables.basePath + "Movies";
-            var movieDetailPaths    = GlobalVariables.basePath + "Movies\\Details";
+            var movieDetailPath     = GlobalVariables.basePath + "Movies\\Details";
 
-            if (!Directory.Exists(movieDetailPaths))
+            if (!Directory.Exists(movieDetailPath))
             {
-               Directory.CreateDirectory(movieDetailPaths);
+               Directory.CreateDirectory(movieDetailPath);
                txt_log.AppendText("Movie Detail folder created"+Environment.NewLine);
             }
             //Enter file loop with api request to get details for each one
@@ -269,8 +268,8 @@ namespace Valtavia
             {
                 string fileName = movie.Name;
                 string strippedName = GlobalVariables.stripFileExtension(fileName);
-                var foldername = movieDetailPaths + "\\" + strippedName + ".txt";
-                if (File.Exists(foldername))
+                var detailsPath = movieDetailPath + "\\" + strippedName + ".txt";
+                if (File.Exists(detailsPath))
                 {
                     if (Duplicates)
                     {
@@ -294,18 +293,17 @@ namespace Valtavia
                 {
                     // Parse the response body.
                     var stringResponse = await response.Content.ReadAsStringAsync();
-                    DetailErrors DE = JsonConvert.DeserializeObject<DetailErrors>(stringResponse);
-                    Details details = JsonConvert.DeserializeObject<Details>(stringResponse);
-                    if (!DE.Response)
+                    DetailErrors detailErrors = JsonConvert.DeserializeObject<DetailErrors>(stringResponse);
+                    if (!detailErrors.Response)
                     {
                         if (Errors)
                         {
-                            txt_log.AppendText(DE.Error + " [" + strippedName + "]" + Environment.NewLine);
+                            txt_log.AppendText(detailErrors.Error + " [" + strippedName + "]" + Environment.NewLine);
                         }
                         continue;
                     }
 
-                    using (FileStream detailsFile = File.Create(foldername))
+                    using (FileStream detailsFile = File.Create(detailsPath))
                     {
                         byte[] info = new UTF8Encoding(true).GetBytes(stringResponse);
                         detailsFile.Write(info, 0, info.Length);
@@ -331,24 +329,24 @@ namespace Valtavia
         private async void getTvDetails()
         {
             var omdbKey     = GlobalVariables.getOmdbKey();
-            var tvPaths     = GlobalVariables.basePath + "Tv";
+            var tvPath      = GlobalVariables.basePath + "Tv";
 
-            DirectoryInfo dir = new DirectoryInfo(tvPaths);
+            DirectoryInfo dir = new DirectoryInfo(tvPath);
             DirectoryInfo[] subdirs = dir.GetDirectories();
             foreach (var subdir in subdirs)
             {
-                string fileName     = subdir.Name;
-                var foldername      = tvPaths + "\\" + fileName + "\\" + fileName + ".txt";
-                if (File.Exists(foldername))
+                string showName     = subdir.Name;
+                var detailsPath     = tvPath + "\\" + showName + "\\" + showName + ".txt";
+                if (File.Exists(detailsPath))
                 {
                     if (Duplicates)
                     {
-                        txt_log.AppendText("Details file already exists [" + fileName + "]" + Environment.NewLine);
+                        txt_log.AppendText("Details file already exists [" + showName + "]" + Environment.NewLine);
                     }
                     continue;
                 }
 
-                string request = "http://www.omdbapi.com/?apikey=" + omdbKey + "&t=" + Uri.EscapeDataString(fileName);
+                string request = "http://www.omdbapi.com/?apikey=" + omdbKey + "&t=" + Uri.EscapeDataString(showName);
 
                 using HttpClient client = new HttpClient();
 
@@ -363,30 +361,29 @@ namespace Valtavia
                 {
                     // Parse the response body.
                     var stringResponse  = await response.Content.ReadAsStringAsync();
-                    DetailErrors DE     = JsonConvert.DeserializeObject<DetailErrors>(stringResponse);
-                    Details details     = JsonConvert.DeserializeObject<Details>(stringResponse);
-                    if (!DE.Response)
+                    DetailErrors detailErrors = JsonConvert.DeserializeObject<DetailErrors>(stringResponse);
+                    if (!detailErrors.Response)
                     {
                         if (Errors)
                         {
-                            txt_log.AppendText(DE.Error + " [" + fileName + "]" + Environment.NewLine);
+                            txt_log.AppendText(detailErrors.Error + " [" + showName + "]" + Environment.NewLine);
                         }
                         continue;
                     }
 
-                    using (FileStream detailsFile = File.Create(foldername))
+                    using (FileStream detailsFile = File.Create(detailsPath))
                     {
                         byte[] info = new UTF8Encoding(true).GetBytes(stringResponse);
                         detailsFile.Write(info, 0, info.Length);
                     }
-                    txt_log.AppendText("Added details [" + fileName + "]" + Environment.NewLine);
+                    txt_log.AppendText("Added details [" + showName + "]" + Environment.NewLine);
 
                 }
                 else
                 {
                     if (Errors)
                     {
-                        txt_log.AppendText("API request failed [" + fileName + "]" + Environment.NewLine);
+                        txt_log.AppendText("API request failed [" + showName + "]" + Environment.NewLine);
                     }
                 }
             }
@@ -436,7 +433,7 @@ namespace Valtavia
             var detailPath  = GlobalVariables.basePath + "Movies\\Details";
             var imagePath   = GlobalVariables.basePath + "Movies\\Images";
             var fileName    = "";
-            string response;
+            string path;
 
             if (!Directory.Exists(imagePath))
             {
@@ -452,8 +449,8 @@ namespace Valtavia
                 // Any existing image for the title counts as present, whatever its extension
                 // (checkImageFileExtension returns non-null). A new poster is always saved as
                 // .jpg.
-                response = GlobalVariables.checkImageFileExtension(imagePath + "\\"+ fileName);
-                if (response != null)
+                path = GlobalVariables.checkImageFileExtension(imagePath + "\\"+ fileName);
+                if (path != null)
                 {
                     if (Duplicates)
                     {
@@ -462,10 +459,10 @@ namespace Valtavia
                     continue;
                 }
 
-                // The response variable is reused here to hold the details file path. The text it
-                // held above, from the image check, is no longer needed.
-                response = detailPath + "\\"+fileName+".txt";
-                if (!File.Exists(response))
+                // The path variable is reused here to hold the details file path. The image path
+                // it held above is no longer needed.
+                path = detailPath + "\\"+fileName+".txt";
+                if (!File.Exists(path))
                 {
                     if (Errors)
                     {
@@ -476,7 +473,7 @@ namespace Valtavia
 
                 // A details file that contains no JSON content deserializes to null and is
                 // reported below. Malformed JSON throws instead, and it is not caught here.
-                Details det = JsonConvert.DeserializeObject<Details>(File.ReadAllText(response));
+                Details det = JsonConvert.DeserializeObject<Details>(File.ReadAllText(path));
 
                 if (det == null)
                 {
@@ -535,22 +532,22 @@ namespace Valtavia
         private void getTvImages()
         {
             var tvPath = GlobalVariables.basePath + "Tv";
-            var fileName = "";
+            var showName = "";
             string url;
 
             DirectoryInfo dir = new DirectoryInfo(tvPath);
             DirectoryInfo[] tvList = dir.GetDirectories();
             foreach(var show in tvList)
             {
-                fileName    = show.Name;
+                showName    = show.Name;
                 // The url variable first holds the details file path. Below it is overwritten with
                 // the poster URL taken from that file.
-                url         = tvPath + "\\" + fileName + "\\" + fileName + ".txt";
-                if (GlobalVariables.checkImageFileExtension(tvPath + "\\" +fileName+ "\\" +fileName) != null)
+                url         = tvPath + "\\" + showName + "\\" + showName + ".txt";
+                if (GlobalVariables.checkImageFileExtension(tvPath + "\\" +showName+ "\\" +showName) != null)
                 {
                     if (Duplicates)
                     {
-                        txt_log.AppendText("Image already exists [" + fileName + "]" + Environment.NewLine);
+                        txt_log.AppendText("Image already exists [" + showName + "]" + Environment.NewLine);
                     }
                     continue;
                 }
@@ -559,7 +556,7 @@ namespace Valtavia
                 {
                     if (Errors)
                     {
-                        txt_log.AppendText("Details file does not exist [" + fileName + "]" + Environment.NewLine);
+                        txt_log.AppendText("Details file does not exist [" + showName + "]" + Environment.NewLine);
                     }
                     continue;
                 }
@@ -569,7 +566,7 @@ namespace Valtavia
                 {
                     if (Errors)
                     {
-                        txt_log.AppendText("Empty Detail Object [" + fileName + "]" + Environment.NewLine);
+                        txt_log.AppendText("Empty Detail Object [" + showName + "]" + Environment.NewLine);
                     }
                     continue;
                 }
@@ -578,7 +575,7 @@ namespace Valtavia
                 {
                     if (Errors)
                     {
-                        txt_log.AppendText("Empty url in details [" + fileName + "]" + Environment.NewLine);
+                        txt_log.AppendText("Empty url in details [" + showName + "]" + Environment.NewLine);
                     }
                     continue;
                 }
@@ -586,21 +583,21 @@ namespace Valtavia
                 {
                     if (Errors)
                     {
-                        txt_log.AppendText("Url is N/A [" + fileName + "]" + Environment.NewLine);
+                        txt_log.AppendText("Url is N/A [" + showName + "]" + Environment.NewLine);
                     }
                     continue;
                 }
 
                 using(WebClient client = new WebClient()){
                     try{
-                    client.DownloadFile(new Uri(url), tvPath + "\\" +fileName+ "\\" +fileName + ".jpg");
-                    txt_log.AppendText("Added image [" + fileName + "]" + Environment.NewLine);
+                    client.DownloadFile(new Uri(url), tvPath + "\\" +showName+ "\\" +showName + ".jpg");
+                    txt_log.AppendText("Added image [" + showName + "]" + Environment.NewLine);
                     continue;
                     }
                     catch(Exception ex){
                         if (Errors)
                         {
-                            txt_log.AppendText("Error getting image [" + fileName + "]" + Environment.NewLine);
+                            txt_log.AppendText("Error getting image [" + showName + "]" + Environment.NewLine);
                             txt_log.AppendText(ex.Message + Environment.NewLine);
                         }
                     }
