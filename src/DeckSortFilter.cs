@@ -175,47 +175,44 @@ namespace Valtavia
                 if (control.GetType() == typeof(Deck))
                 {
                     Deck deck = (Deck)control;
-                    Details det = new Details();
-                    List<KeyValuePair<string, long>> dts = new List<KeyValuePair<string, long>>();
+                    List<KeyValuePair<string, long>> years = new List<KeyValuePair<string, long>>();
                     foreach (Card card in deck.Controls)
                     {
-                        det = card.getDetails();
+                        Details det = card.getDetails();
                         if (det != null) 
                         {
-                            string key = card.getName();
                             // Only the first four characters of Year are read, so "2008–2013"
                             // sorts as 2008.
-                            long val = long.Parse(det.Year.Substring(0, 4));
-                            dts.Add(new KeyValuePair<string, long>(key, val));
+                            years.Add(new KeyValuePair<string, long>(card.getName(), long.Parse(det.Year.Substring(0, 4))));
                         }
                         else
                         {
                             // A card without details sorts as year 0, so it is still placed when
                             // no filter or search hides it.
-                            dts.Add(new KeyValuePair<string, long>(card.getName(), 0));
+                            years.Add(new KeyValuePair<string, long>(card.getName(), 0));
                         }
                     }
 
                     // OrderBy is stable, so titles from the same year keep their order in
                     // Controls.
-                    var asc_sort = dts.OrderBy(entry => entry.Value);
-                    var desc_sort = dts.OrderByDescending(entry => entry.Value);
+                    var asc_sort = years.OrderBy(entry => entry.Value);
+                    var desc_sort = years.OrderByDescending(entry => entry.Value);
 
                     deck.resetCards();
                     if (asc)
                     {
-                        foreach (var dt in asc_sort)
+                        foreach (var entry in asc_sort)
                         {
-                            Card card = deck.getCardByName(dt.Key);
+                            Card card = deck.getCardByName(entry.Key);
                             if (card != null && !filterOutCard(card))
                                 deck.placeCard(ref card);
                         }
                     }
                     else 
                     {
-                        foreach (var dt in desc_sort)
+                        foreach (var entry in desc_sort)
                         {
-                            Card card = deck.getCardByName(dt.Key);
+                            Card card = deck.getCardByName(entry.Key);
                             if (card != null && !filterOutCard(card))
                                 deck.placeCard(ref card);
                         }
@@ -233,34 +230,32 @@ namespace Valtavia
                 if (control.GetType() == typeof(Deck))
                 {
                     Deck deck = (Deck)control;
-                    List<KeyValuePair<DateTime, string>> dts = new List<KeyValuePair<DateTime, string>>();
+                    List<KeyValuePair<DateTime, string>> dates = new List<KeyValuePair<DateTime, string>>();
                     foreach (Card card in deck.Controls)
                     {
-                        string path = card.getFilePath();
-                        string name = card.getName();
                         // Keys are creation times. Paths with identical creation times keep their
                         // order in Controls, since OrderBy is stable.
-                        dts.Add(new KeyValuePair<DateTime, string>(File.GetCreationTime(path), name));
+                        dates.Add(new KeyValuePair<DateTime, string>(File.GetCreationTime(card.getFilePath()), card.getName()));
                     }
 
-                    var asc_sort = dts.OrderBy(entry => entry.Key);
-                    var desc_sort = dts.OrderByDescending(entry => entry.Key);
+                    var asc_sort = dates.OrderBy(entry => entry.Key);
+                    var desc_sort = dates.OrderByDescending(entry => entry.Key);
 
                     deck.resetCards();
                     if (asc)
                     {
-                        foreach (var dt in asc_sort)
+                        foreach (var entry in asc_sort)
                         {
-                            Card card = deck.getCardByName(dt.Value);
+                            Card card = deck.getCardByName(entry.Value);
                             if (card != null && !filterOutCard(card))
                                 deck.placeCard(ref card);
                         }
                     }
                     else
                     {
-                        foreach (var dt in desc_sort)
+                        foreach (var entry in desc_sort)
                         {
-                            Card card = deck.getCardByName(dt.Value);
+                            Card card = deck.getCardByName(entry.Value);
                             if (card != null && !filterOutCard(card))
                                 deck.placeCard(ref card);
                         }
