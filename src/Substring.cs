@@ -15,13 +15,13 @@ namespace Valtavia
         /// </summary>
         public string substringSeasonAndEpisode(string input)
         {
-            string tmpSub = "S\\d{2}E\\d{2}";
-            Regex reg = new Regex(tmpSub);
+            string pattern = "S\\d{2}E\\d{2}";
+            Regex regex = new Regex(pattern);
 
-            Match ma = reg.Match(input);
-            if (ma.Success)
+            Match match = regex.Match(input);
+            if (match.Success)
             {
-                return ma.Value;
+                return match.Value;
             }
             return "Error";
         }
@@ -32,23 +32,23 @@ namespace Valtavia
         /// </summary>
         public string substringSeason(string input)
         {
-            string tmpSub = "S\\d{2}E\\d{2}";
-            string comp = "Season";
-            Regex reg = new Regex(tmpSub);
+            string pattern = "S\\d{2}E\\d{2}";
+            string name = "Season";
+            Regex regex = new Regex(pattern);
 
-            Match ma = reg.Match(input);
-            if (ma.Success)
+            Match match = regex.Match(input);
+            if (match.Success)
             {
-                if (ma.Value.Substring(1, 1).Equals("0"))
+                if (match.Value.Substring(1, 1).Equals("0"))
                 {
-                    comp = comp + ma.Value.Substring(2, 1);
+                    name = name + match.Value.Substring(2, 1);
                 }
                 else
                 {
-                    comp = comp + ma.Value.Substring(1, 2);
+                    name = name + match.Value.Substring(1, 2);
                 }
 
-                return comp;
+                return name;
             }
             return "Error";
         }
@@ -58,23 +58,23 @@ namespace Valtavia
         /// </summary>
         public string substringEpisode(string input)
         {
-            string tmpSub = "S\\d{2}E\\d{2}";
-            string comp = "Episode";
-            Regex reg = new Regex(tmpSub);
+            string pattern = "S\\d{2}E\\d{2}";
+            string name = "Episode";
+            Regex regex = new Regex(pattern);
 
-            Match ma = reg.Match(input);
-            if (ma.Success)
+            Match match = regex.Match(input);
+            if (match.Success)
             {
-                if (ma.Value.Substring(4, 1).Equals("0"))
+                if (match.Value.Substring(4, 1).Equals("0"))
                 {
-                    comp = comp + ma.Value.Substring(5, 1);
+                    name = name + match.Value.Substring(5, 1);
                 }
                 else
                 {
-                    comp = comp + ma.Value.Substring(4, 2);
+                    name = name + match.Value.Substring(4, 2);
                 }
 
-                return comp;
+                return name;
             }
             return "Error";
         }
