@@ -114,18 +114,18 @@ namespace Valtavia
             //load get data from the movies folder
             foreach (var file in moviesFolder.EnumerateFiles())
             {
-                fileNames.Add(substringFileName(file.FullName));
-                files.Add(file.FullName);
                 string fileName = substringFileName(file.FullName);
+                fileNames.Add(fileName);
+                files.Add(file.FullName);
                 imagePaths.Add(GlobalVariables.checkImageFileExtension(basePath + "Movies\\Images\\" + fileName));
                 detailsPaths.Add(basePath + "Movies\\Details\\" + fileName + ".txt");
             }
             //load get data from the tv folder
             foreach (var folder in tvFolder.EnumerateDirectories())
             {
-                folderNames.Add(substringFolderName(folder.FullName));
-                tvFolders.Add(folder.FullName);
                 string folderName = substringFolderName(folder.FullName);
+                folderNames.Add(folderName);
+                tvFolders.Add(folder.FullName);
                 folderImagePaths.Add(GlobalVariables.checkImageFileExtension(basePath + "Tv\\" + folderName + "\\" + folderName));
                 folderDetailsPaths.Add(basePath + "Tv\\" + folderName + "\\"+ folderName + ".txt");
             }    
